@@ -35,9 +35,11 @@ namespace Tests {
         static void ClickFolderButton(VersionList form, bool ok) {
             var timer = new Timer() { Interval = 500 };
             timer.Tick += (s, e) => {
+                Button button = Application.OpenForms.Cast<Form>().Last().Controls.OfType<Button>()
+                    .FirstOrDefault(b => b.Visible && b.Text == (ok ? "OK" : "Cancel"));
+                if (button == null) { return; }
                 timer.Stop();
-                Form dialog = Application.OpenForms.Cast<Form>().Last();
-                dialog.Controls.OfType<Button>().First(b => b.Text == (ok ? "OK" : "Cancel")).PerformClick();
+                button.PerformClick();
             };
             timer.Start();
             form.toolStripButton01_Click(form, EventArgs.Empty);
