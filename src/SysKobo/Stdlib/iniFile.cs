@@ -7,7 +7,7 @@ namespace SysKobo.Stdlib {
     /// 設定ファイル (プログラムのフォルダの SysKobo.ini) の読み書き
     /// </summary>
     public static class iniFile {
-        public static string FileName {
+        static string FileName {
             get { return Path.Combine(Tool.GetAppPath(), "SysKobo.ini"); }
         }
 
