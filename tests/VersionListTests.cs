@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using UseApp;
 using UseApp.UForm;
@@ -26,6 +27,10 @@ namespace Tests {
         public void Dispose() {
             Directory.Delete(dir, true);
         }
+
+        [DllImport("libc")] static extern int chmod(string path, int mode);
+        // file checks of this thread as another user, so root too is refused a locked folder
+        [DllImport("libc")] static extern int setfsuid(int fsuid);
 
         static string[] Names(DataTable dt) {
             return dt.Rows.Cast<DataRow>().Select(r => (string)r["ファイル名"]).ToArray();
@@ -71,6 +76,15 @@ namespace Tests {
             Assert.Null(FileVersionInfo.GetFileVersion(null, Path.Combine(dir, "missing.exe")));
             Assert.Empty(FileVersionInfo.GetFileVersion(null, Path.Combine(dir, "note.txt"), true).Rows);
             Assert.Single(FileVersionInfo.GetFileVersion(null, Path.Combine(dir, "a.dll"), true).Rows);
+
+            // a subfolder that can't be read is skipped
+            chmod(Directory.CreateDirectory(Path.Combine(dir, "locked")).FullName, 0);
+            setfsuid(65534);
+            try {
+                Assert.Equal(new[] { "z.exe", "a.dll" }, Names(FileVersionInfo.GetViewVersion(null, dir)));
+                Assert.Equal(3, FileVersionInfo.GetViewVersionAll(null, dir).Rows.Count);
+            }
+            finally { setfsuid(0); }
         }
     }
 }

@@ -2,6 +2,7 @@ using SysKobo.DBService;
 using SysKobo.Resources;
 using SysKobo.Stdlib;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -21,9 +22,9 @@ namespace UseApp {
                 strPath = Tool.GetAppPath();
             }
             var di = new DirectoryInfo(strPath);
-            // Every file of any type in all subfolders gets a row, not only executables and
-            // libraries.
-            var files = di.GetFiles("*.*", System.IO.SearchOption.AllDirectories);
+            // Every file of any type in all readable subfolders gets a row, not only executables
+            // and libraries.
+            var files = GetFiles(di, "*.*");
 
             foreach (var file in files) {
                 Console.WriteLine(GetViewVersion(sender, dtComment, file.FullName));
@@ -41,9 +42,9 @@ namespace UseApp {
             var di = new DirectoryInfo(strPath);
             // The two searches run separately, so all .exe rows come before all .dll rows. A
             // three-letter pattern such as *.exe also matches longer extensions that start with
-            // it.
-            var files = di.GetFiles("*.exe", System.IO.SearchOption.AllDirectories);
-            var files2 = di.GetFiles("*.dll", System.IO.SearchOption.AllDirectories);
+            // it. Subfolders that can't be read are skipped.
+            var files = GetFiles(di, "*.exe");
+            var files2 = GetFiles(di, "*.dll");
 
             foreach (var file in files) {
                 Console.WriteLine(GetViewVersion(sender, dtComment, file.FullName));
@@ -70,6 +71,19 @@ namespace UseApp {
             Console.WriteLine(GetViewVersion(sender, dtComment, strFile, IsEXE));
 
             return dtComment;
+        }
+
+        /// <summary>　　フォルダとそのサブフォルダのファイルを探します。読めないフォルダは飛ばします。</summary>
+        static private FileInfo[] GetFiles(DirectoryInfo di, string searchPattern) {
+            var files = new List<FileInfo>();
+            try {
+                files.AddRange(di.GetFiles(searchPattern));
+                foreach (var sub in di.GetDirectories()) {
+                    files.AddRange(GetFiles(sub, searchPattern));
+                }
+            }
+            catch (UnauthorizedAccessException) { }
+            return files.ToArray();
         }
 
         /// <summary>
