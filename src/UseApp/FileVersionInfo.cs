@@ -22,8 +22,9 @@ namespace UseApp {
                 strPath = Tool.GetAppPath();
             }
             var di = new DirectoryInfo(strPath);
-            // Every file of any type in all readable subfolders gets a row, not only executables
-            // and libraries.
+            // Every file of any type in all subfolders gets a row, not only executables and
+            // libraries.
+            // Subfolders that can't be read are skipped.
             var files = GetFiles(di, "*.*");
 
             foreach (var file in files) {
@@ -42,7 +43,8 @@ namespace UseApp {
             var di = new DirectoryInfo(strPath);
             // The two searches run separately, so all .exe rows come before all .dll rows. A
             // three-letter pattern such as *.exe also matches longer extensions that start with
-            // it. Subfolders that can't be read are skipped.
+            // it.
+            // Subfolders that can't be read are skipped.
             var files = GetFiles(di, "*.exe");
             var files2 = GetFiles(di, "*.dll");
 
