@@ -18,8 +18,8 @@ namespace UseApp.UForm {
     /// </summary>
     public class VersionList : UseDBAccess.USuccession.Succession03 {
 
-        private  ToolStripButton toolStripButtonO1;
-        private ToolStripSeparator toolStripSeparatorO1;
+        private  ToolStripButton toolStripButton01;
+        private ToolStripSeparator toolStripSeparator01;
 
         /// <summary>
         /// True lists every file. False lists only .exe and .dll files.
@@ -35,29 +35,29 @@ namespace UseApp.UForm {
             // them.
             if (this.DesignMode == true) { return; }
 
-            toolStripButtonO1 = new ToolStripButton();
-            this.toolStripSeparatorO1 = new System.Windows.Forms.ToolStripSeparator();
+            toolStripButton01 = new ToolStripButton();
+            this.toolStripSeparator01 = new System.Windows.Forms.ToolStripSeparator();
 
-            //'toolStripButtonO1
-            this.toolStripButtonO1.Alignment = ToolStripItemAlignment.Left;
-            this.toolStripButtonO1.Image = SysKobo.Properties.Resources.Search;
-            this.toolStripButtonO1.ImageScaling = ToolStripItemImageScaling.None;
-            this.toolStripButtonO1.ImageTransparentColor = Color.Magenta;
-            this.toolStripButtonO1.Name = "toolStripButtonO1";
-            this.toolStripButtonO1.Size = new System.Drawing.Size(72, 36);
-            this.toolStripButtonO1.Text = "フォルダ選択";
-            this.toolStripButtonO1.Click += new System.EventHandler(this.toolStripButton01_Click);
+            // toolStripButton01
+            this.toolStripButton01.Alignment = ToolStripItemAlignment.Left;
+            this.toolStripButton01.Image = SysKobo.Properties.Resources.Search;
+            this.toolStripButton01.ImageScaling = ToolStripItemImageScaling.None;
+            this.toolStripButton01.ImageTransparentColor = Color.Magenta;
+            this.toolStripButton01.Name = "toolStripButton01";
+            this.toolStripButton01.Size = new System.Drawing.Size(72, 36);
+            this.toolStripButton01.Text = "フォルダ選択";
+            this.toolStripButton01.Click += new System.EventHandler(this.toolStripButton01_Click);
             // 
-            // toolStripSeparatorO1
+            // toolStripSeparator01
             // 
-            this.toolStripSeparatorO1.Alignment = System.Windows.Forms.ToolStripItemAlignment.Left;
-            this.toolStripSeparatorO1.Name = "toolStripSeparatorO1";
+            this.toolStripSeparator01.Alignment = System.Windows.Forms.ToolStripItemAlignment.Left;
+            this.toolStripSeparator01.Name = "toolStripSeparator01";
 
             // The separator and button are appended after the items the base form already has on
             // toolStrip1.
             this.toolStrip1.Items.AddRange(new ToolStripItem[] {
-            this.toolStripSeparatorO1,
-            this.toolStripButtonO1
+            this.toolStripSeparator01,
+            this.toolStripButton01
         });
         }
 
