@@ -14,7 +14,7 @@ using UseDBAccess;
 namespace UseApp {
     public class FileVersionInfo {
         public static DataTable GetViewVersionAll(object sender, string strPath) {
-            DataTable dtComment = CreateInfoTable();
+            DataTable dtVersion = CreateInfoTable();
 
             // An empty or missing folder falls back to the application folder instead of failing,
             // so a bad path still lists something.
@@ -28,14 +28,14 @@ namespace UseApp {
             var files = GetFiles(di, "*.*");
 
             foreach (var file in files) {
-                Console.WriteLine(GetViewVersion(sender, dtComment, file.FullName));
+                Console.WriteLine(GetViewVersion(sender, dtVersion, file.FullName));
             }
 
-            return dtComment;
+            return dtVersion;
         }
 
         public static DataTable GetViewVersion(object sender, string strPath) {
-            DataTable dtComment = CreateInfoTable();
+            DataTable dtVersion = CreateInfoTable();
 
             if (string.IsNullOrEmpty(strPath) || !Directory.Exists(strPath)) {
                 strPath = Tool.GetAppPath();
@@ -49,18 +49,18 @@ namespace UseApp {
             var files2 = GetFiles(di, "*.dll");
 
             foreach (var file in files) {
-                Console.WriteLine(GetViewVersion(sender, dtComment, file.FullName));
+                Console.WriteLine(GetViewVersion(sender, dtVersion, file.FullName));
             }
 
             foreach (var file in files2) {
-                Console.WriteLine(GetViewVersion(sender, dtComment, file.FullName));
+                Console.WriteLine(GetViewVersion(sender, dtVersion, file.FullName));
             }
 
-            return dtComment;
+            return dtVersion;
         }
 
         public static DataTable GetFileVersion(object sender, string strFile, bool IsEXE = false) {
-            DataTable dtComment = CreateInfoTable();
+            DataTable dtVersion = CreateInfoTable();
 
             // Returns null, not an empty table, when the file is missing, so callers must check
             // for null.
@@ -70,9 +70,9 @@ namespace UseApp {
 
             // IsEXE is passed as IsCoBlk. When it is true, a file with no company name adds no row
             // and the table comes back empty.
-            Console.WriteLine(GetViewVersion(sender, dtComment, strFile, IsEXE));
+            Console.WriteLine(GetViewVersion(sender, dtVersion, strFile, IsEXE));
 
-            return dtComment;
+            return dtVersion;
         }
 
         /// <summary>　　フォルダとそのサブフォルダのファイルを探します。読めないフォルダは飛ばします。</summary>
