@@ -74,7 +74,6 @@ namespace Medical.Misyu {
                 // The list is cleared only after both error checks pass, so a failed load keeps
                 // the previous entries.
                 comboBox1.Items.Clear();
-                long lRecord = ds1.Tables[0].Rows.Count;
                 foreach (DataRow dr in ds1.Tables[0].Rows)
                 {
                     // Only the text goes into the list; the date and count serve only for
@@ -85,7 +84,7 @@ namespace Medical.Misyu {
             finally
             {
                 if (ws != null)
-                    ((System.IDisposable)(ws)).Dispose();
+                    ws.Dispose();
             }
         }
 
