@@ -15,8 +15,8 @@ namespace Medical.information {
         /// parameter name&gt;", so control txtA in group 1 becomes "1_txtA" and is found in the
         /// sheet as "&lt;&lt;1_txtA&gt;&gt;".
         /// </summary>
-        List<hoge> hL_ = new List<hoge>();
-        public struct hoge {
+        List<Placeholder> placeholders = new List<Placeholder>();
+        public struct Placeholder {
             public string Name;
             public string Text;
         }
@@ -48,24 +48,24 @@ namespace Medical.information {
             ExcelOut( nTabPage );
         }
 
-        private void AddList(int n , string nm , string s) {
-            string n1 = n.ToString() + "_" + nm;
-            hL_.Add(new hoge()
+        private void AddList(int nGroup , string nm , string s) {
+            string strName = nGroup.ToString() + "_" + nm;
+            placeholders.Add(new Placeholder()
             {
-                Name = n1 ,
+                Name = strName ,
                 Text = s
             });
-            Console.WriteLine($"set {n1} {s}");
+            Console.WriteLine($"set {strName} {s}");
         }
 
-        private void AddList(int n ,Control c) {
-            string n1 = n.ToString() + "_" + c.Name;
-            hL_.Add(new hoge()
+        private void AddList(int nGroup ,Control c) {
+            string strName = nGroup.ToString() + "_" + c.Name;
+            placeholders.Add(new Placeholder()
             {
-                Name = n1,
+                Name = strName,
                 Text = c.Text
             });
-            Console.WriteLine($"set {n1} {c.Text}");
+            Console.WriteLine($"set {strName} {c.Text}");
 
         }
 
@@ -88,7 +88,7 @@ namespace Medical.information {
         {
             object missing = System.Reflection.Missing.Value;
             object replace = string.Empty;
-            object aa = string.Empty;
+            object cellText = string.Empty;
 
             
             bool bRet = true;
@@ -99,39 +99,36 @@ namespace Medical.information {
             object MatchByte = true;
             object SearchFormat = Type.Missing;
 
-            object Results = missing;
+            object marker = missing;
             
             object Replace = missing;
 
-            XlSearchDirection ordinarity = XlSearchDirection.xlPrevious;
+            XlSearchDirection searchDirection = XlSearchDirection.xlPrevious;
             try
             {
-                foreach (hoge hL1 in hL_)
+                foreach (Placeholder placeholder in placeholders)
                 {
-                    Results = string.Format("<<{0}>>", hL1.Name);
-                    replace = hL1.Text;
+                    marker = string.Format("<<{0}>>", placeholder.Name);
+                    replace = placeholder.Text;
                     Microsoft.Office.Interop.Excel.Range q = null;
 
                     // Find returns null once no cell in the range still holds the marker, which
                     // ends the loop for this pair.
-                    while ((q = range.Find(Results, missing
+                    while ((q = range.Find(marker, missing
                                                 , SearchFormat
                                                 , missing
                                                 , missing
-                                                , ordinarity
+                                                , searchDirection
                                                 , MatchCase
                                                 , MatchByte
                                                 , Replace)
                             ) != null)
                     {
-                        int nColumn = q.Column;
-                        int nRow = q.Row;
-
-                        aa = q.get_Value(System.Reflection.Missing.Value).ToString();
+                        cellText = q.get_Value(System.Reflection.Missing.Value).ToString();
 
                         // A cell holding only the marker receives the value directly, so it stays
                         // a plain value and not text around it.
-                        if (aa.ToString() == Results.ToString())
+                        if (cellText.ToString() == marker.ToString())
                         {
                             q.set_Value(System.Reflection.Missing.Value, replace);
                         }
@@ -140,7 +137,7 @@ namespace Medical.information {
                             // A marker inside longer text is replaced across the range. The cell
                             // formula is then rewritten as well so embedded markers are updated.
                             bRet = range.Replace(
-                                What: Results,
+                                What: marker,
                                 Replacement: replace,
                                 LookAt: missing,
                                 SearchOrder: missing,
@@ -154,16 +151,15 @@ namespace Medical.information {
                             if (bRet)
                             {
                                 // Change Microsoft.Office.Interop.Excel.Range.Formula Replace
-                                aa = q.Formula.ToString();
-                                object ws = aa.ToString().Replace(Results.ToString(), replace.ToString());
-                                q.Formula = ws;
+                                cellText = q.Formula.ToString();
+                                q.Formula = cellText.ToString().Replace(marker.ToString(), replace.ToString());
                             }
 
                         }
 
                         Console.WriteLine("{0} {1} {2} {3} {4}"
                             , bRet.ToString(), q.get_Value(System.Reflection.Missing.Value)
-                            , q.Formula, Results.ToString(), replace.ToString());
+                            , q.Formula, marker.ToString(), replace.ToString());
 
                     }
                 }
